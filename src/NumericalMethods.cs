@@ -41,10 +41,11 @@ namespace CydaNo
             Console.Write("h = ");
             double h = Convert.ToDouble(Console.ReadLine());
             double x1 = a;
-            double x2 = a + h;
+            double x2 = Math.Min(a + h, b);
             double FirstX1 = F(x1);
-            // A zero step never advances, and a negative one moves away from b.
-            while (x2 < b)
+            // The last sub-interval ends at b; a zero or negative step gives an empty one and the
+            // walk stops.
+            while (x1 < x2)
             {
                 double SecondX1 = F(x2);
                 // A product of zero counts as a sign change, so a root exactly on a grid point is
@@ -52,17 +53,17 @@ namespace CydaNo
                 if ((FirstX1 * SecondX1) <= 0)
                 {
                     // Decimal places for rounding are the characters after the first comma in e,
-                    // so "0,001" gives 3; without a comma IndexOf returns -1 and the whole string
+                    // or point, at most 15, so "0,001" gives 3; without either the whole string
                     // length is used.
-                    Console.WriteLine("Корни данного уравнения лежат на отрезке [" + Math.Round(x1, e.Substring(e.IndexOf(",") + 1).Length) + " ; " + Math.Round(x2, e.Substring(e.IndexOf(",") + 1).Length) + "]");
+                    Console.WriteLine("Корни данного уравнения лежат на отрезке [" + Math.Round(x1, Math.Min(e.Substring(e.IndexOfAny(new[] { ',', '.' }) + 1).Length, 15)) + " ; " + Math.Round(x2, Math.Min(e.Substring(e.IndexOfAny(new[] { ',', '.' }) + 1).Length, 15)) + "]");
                     break;
                 }
                 x1 = x2;
-                x2 = x1 + h;
+                x2 = Math.Min(x1 + h, b);
                 FirstX1 = SecondX1;
             }
-            // Also true when the loop breaks on a last step whose x2 reached or passed b.
-            if (x2 >= b)
+            // True only when the walk ended without a sign change.
+            if (x2 <= x1)
             {
                 Console.WriteLine("Данное уравнение не имеет корней на отрезке [" + a + " ; " + b + "] (либо выбран слишком большой шаг h)");
             }
