@@ -42,15 +42,15 @@ namespace CydaNo
             double h = Convert.ToDouble(Console.ReadLine());
             double x1 = a;
             double x2 = Math.Min(a + h, b);
-            double FirstX1 = F(x1);
+            double fx1 = F(x1);
             // The last sub-interval ends at b; a zero or negative step gives an empty one and the
             // walk stops.
             while (x1 < x2)
             {
-                double SecondX1 = F(x2);
+                double fx2 = F(x2);
                 // A product of zero counts as a sign change, so a root exactly on a grid point is
                 // reported.
-                if ((FirstX1 * SecondX1) <= 0)
+                if ((fx1 * fx2) <= 0)
                 {
                     // Decimal places for rounding are the characters after the first comma in e,
                     // or point, at most 15, so "0,001" gives 3; without either the whole string
@@ -60,7 +60,7 @@ namespace CydaNo
                 }
                 x1 = x2;
                 x2 = Math.Min(x1 + h, b);
-                FirstX1 = SecondX1;
+                fx1 = fx2;
             }
             // True only when the walk ended without a sign change.
             if (x2 <= x1)
